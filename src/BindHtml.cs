@@ -124,7 +124,7 @@ namespace BlazorComponents1.Pages
                 __builder.AddAttribute(71, "type", "radio");
                 __builder.AddAttribute(72, "value", ev.int1);
                 __builder.AddAttribute(73, "name", "group1");
-                __builder.AddAttribute(74, "checked", SelectedValue.Equals(Value));
+                __builder.AddAttribute(74, "checked", ev.int1.Equals(Value));
                 __builder.AddAttribute(75, "onchange", EventCallback.Factory.Create<ChangeEventArgs>(this, OnChange));
                 __builder.CloseElement();
                 __builder.AddMarkupContent(76, "\r\n");

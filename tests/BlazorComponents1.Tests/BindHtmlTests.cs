@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using BlazorComponents1.Pages;
 using Bunit;
 using Xunit;
@@ -44,6 +45,14 @@ namespace BlazorComponents1.Tests
             var cut = Render<BindHtml>();
             cut.FindAll("input[type=radio]")[1].Change("2");
             Assert.Contains("You select:2", cut.Markup);
+        }
+
+        [Fact]
+        public void The_chosen_radio_alone_is_checked()
+        {
+            var cut = Render<BindHtml>();
+            cut.FindAll("input[type=radio]")[1].Change("2");
+            Assert.Equal(new[] { false, true, false }, cut.FindAll("input[type=radio]").Select(r => r.HasAttribute("checked")));
         }
     }
 }
