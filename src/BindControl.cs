@@ -1,4 +1,3 @@
-using System.Globalization;
 using Microsoft.AspNetCore.Components;
 using Microsoft.AspNetCore.Components.Rendering;
 using Microsoft.AspNetCore.Components.Web;
@@ -18,16 +17,16 @@ namespace BlazorComponents1.Pages
             __builder.AddContent(2, "inputValue \u00A0");
 
             __builder.OpenElement(3, "input");
-            __builder.AddAttribute(4, "value", BindConverter.FormatValue(inputValue.ClientX, (CultureInfo)null));
-            __builder.AddAttribute(5, "onchange", EventCallback.Factory.CreateBinder(this, (double __value) => inputValue.ClientX = __value, inputValue.ClientX, (CultureInfo)null));
+            __builder.AddAttribute(4, "value", BindConverter.FormatValue(inputValue.ClientX));
+            __builder.AddAttribute(5, "onchange", EventCallback.Factory.CreateBinder(this, (double __value) => inputValue.ClientX = __value, inputValue.ClientX));
             __builder.SetUpdatesAttributeName("value");
             __builder.CloseElement();
 
             __builder.AddContent(6, ",");
 
             __builder.OpenElement(7, "input");
-            __builder.AddAttribute(8, "value", BindConverter.FormatValue(inputValue.ClientY, (CultureInfo)null));
-            __builder.AddAttribute(9, "onchange", EventCallback.Factory.CreateBinder(this, (double __value) => inputValue.ClientY = __value, inputValue.ClientY, (CultureInfo)null));
+            __builder.AddAttribute(8, "value", BindConverter.FormatValue(inputValue.ClientY));
+            __builder.AddAttribute(9, "onchange", EventCallback.Factory.CreateBinder(this, (double __value) => inputValue.ClientY = __value, inputValue.ClientY));
             __builder.SetUpdatesAttributeName("value");
             __builder.CloseElement();
 

@@ -39,8 +39,8 @@ namespace BlazorComponents1.Pages
             // <select> bound with @bind
             __builder.AddMarkupContent(16, "<div style=\"font-size:20px;margin:30px\">2. by <code>@bind</code>.</div>\r\n\r\n");
             __builder.OpenElement(17, "select");
-            __builder.AddAttribute(18, "value", BindConverter.FormatValue(Sel2, (CultureInfo)null));
-            __builder.AddAttribute(19, "onchange", EventCallback.Factory.CreateBinder(this, (string __value) => Sel2 = __value, Sel2, (CultureInfo)null));
+            __builder.AddAttribute(18, "value", BindConverter.FormatValue(Sel2));
+            __builder.AddAttribute(19, "onchange", EventCallback.Factory.CreateBinder(this, (string __value) => Sel2 = __value, Sel2));
             __builder.SetUpdatesAttributeName("value");
             __builder.AddMarkupContent(20, "\r\n    ");
             __builder.OpenElement(21, "option");
@@ -65,8 +65,8 @@ namespace BlazorComponents1.Pages
             __builder.AddMarkupContent(32, "<div style=\"font-size:20px;margin:30px\">3. by <code>@bind-value</code> + <code>@bind-value:event</code> + <code>@onchange</code>.</div>\r\n\r\n");
             __builder.OpenElement(33, "select");
             __builder.AddAttribute(34, "onchange", EventCallback.Factory.Create<ChangeEventArgs>(this, (ChangeEventArgs e) => htmlEvent2(e)));
-            __builder.AddAttribute(35, "value", BindConverter.FormatValue(Sel3, (CultureInfo)null));
-            __builder.AddAttribute(36, "htmlEvent2", EventCallback.Factory.CreateBinder(this, (string __value) => Sel3 = __value, Sel3, (CultureInfo)null));
+            __builder.AddAttribute(35, "value", BindConverter.FormatValue(Sel3));
+            __builder.AddAttribute(36, "htmlEvent2", EventCallback.Factory.CreateBinder(this, (string __value) => Sel3 = __value, Sel3));
             __builder.SetUpdatesAttributeName("value");
             __builder.AddMarkupContent(37, "\r\n    ");
             __builder.OpenElement(38, "option");
@@ -93,8 +93,8 @@ namespace BlazorComponents1.Pages
             __builder.AddMarkupContent(50, "<div style=\"font-size:20px;margin:30px\">1. by <code>@bind-value</code> + <code>@bind-value:format</code>.</div>\r\n\r\n");
             __builder.OpenElement(51, "input");
             __builder.AddAttribute(52, "placeholder", "2020-01-01");
-            __builder.AddAttribute(53, "value", BindConverter.FormatValue(DateOfBirth, "yyyy-MM-dd", (CultureInfo)null));
-            __builder.AddAttribute(54, "onchange", EventCallback.Factory.CreateBinder(this, (DateTime? __value) => DateOfBirth = __value, DateOfBirth, "yyyy-MM-dd", (CultureInfo)null));
+            __builder.AddAttribute(53, "value", BindConverter.FormatValue(DateOfBirth, "yyyy-MM-dd"));
+            __builder.AddAttribute(54, "onchange", EventCallback.Factory.CreateBinder(this, (DateTime? __value) => DateOfBirth = __value, DateOfBirth, "yyyy-MM-dd"));
             __builder.SetUpdatesAttributeName("value");
             __builder.CloseElement();
             __builder.AddMarkupContent(55, "\r\n<br>\r\nYou select: ");
