@@ -130,7 +130,7 @@ namespace BlazorComponents1.Pages
                 __builder.AddMarkupContent(76, "\r\n");
             }
             __builder.AddContent(77, "    You select:");
-            __builder.AddContent(78, (object)Value);
+            __builder.AddContent(78, Value);
             __builder.AddMarkupContent(79, "\r\n\r\n");
             __builder.CloseElement();
             __builder.AddMarkupContent(80, "\r\n\r\n<hr>\r\n\r\n");
